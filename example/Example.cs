@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -201,7 +202,7 @@ public static class Example
 		shot.AddComponent<MeshRenderer>();
 		shot.AddComponent<Collider>();
 		TexAnimHandler handler = shot.AddComponent<TexAnimHandler>();
-		foreach (var field in typeof(TexAnimHandler).GetFields().Where(f => f.FieldType == typeof(Texture2D[])))
+		foreach (FieldInfo field in typeof(TexAnimHandler).GetFields().Where(f => f.FieldType == typeof(Texture2D[])))
 		{
 			field.SetValue(handler, field.GetValue(chooser));
 		}
