@@ -175,8 +175,8 @@ public class TexAnimHandler : MonoBehaviour
 	private void Update()
 	{
 		// Shot objects copy the player's current texture every frame, so shots follow the
-		// animation. A clone copies only while an object named "Player" exists.
-		if ((gameObject.name == "Shot") || (gameObject.name == "Shot(Clone)" && (GameObject.Find("Player") != null)))
+		// animation. A shot copies only while an object named "Player" exists.
+		if (((gameObject.name == "Shot") || (gameObject.name == "Shot(Clone)")) && (GameObject.Find("Player") != null))
 		{
 			gameObject.GetComponent<MeshRenderer>().material.mainTexture = GameObject.Find("Player").GetComponent<MeshRenderer>().material.mainTexture;
 		}
