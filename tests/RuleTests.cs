@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The branches that the jobs rest on.
+/// The rules and branches that play rests on: browsing past the ends, prices, game over and shots.
 /// </summary>
 public class RuleTests : SceneTest
 {

@@ -4,9 +4,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test for each job in JOBS.md, started by its command.
+/// One test for each thing that the scripts do, started by the example's commands.
 /// </summary>
-public class JobTests : SceneTest
+public class PlayTests : SceneTest
 {
 	[Fact]
 	public void PlatformFlagIsSetByTheTopCubeAndClearedThreeSecondsAfterTheCubeStarts()
